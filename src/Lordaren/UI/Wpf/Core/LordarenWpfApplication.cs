@@ -20,8 +20,8 @@ public class LordarenWpfApplication : GallaTor.UI.Wpf.Core.WpfApplication<User>
 
 	// property accesseur
 	public bool IsRunningHome => SiteExecution == SiteExecProg.HOME;
-	public bool IsRunningCA67 => SiteExecution == SiteExecProg.HOME;
-	public bool IsRunningCA68 => SiteExecution == SiteExecProg.HOME;
+	public bool IsRunningCA67 => SiteExecution == SiteExecProg.CA67;
+	public bool IsRunningCA68 => SiteExecution == SiteExecProg.CA68;
 
 	protected override void OnStartup(StartupEventArgs e)
 	{

@@ -1,0 +1,6 @@
+namespace GallaTor.Common;
+
+/// <summary>
+/// address of a server the application talks to
+/// </summary>
+public record ServerInformation(string Address);

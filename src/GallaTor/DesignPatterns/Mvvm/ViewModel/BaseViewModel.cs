@@ -1,0 +1,7 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
+namespace GallaTor.DesignPatterns.Mvvm.ViewModel;
+
+public abstract class BaseViewModel : ObservableObject
+{
+}

@@ -1,0 +1,3 @@
+namespace GallaTor.Domain.Authentication.DTOs;
+
+public record LoginRequest(string ApplicationCode, string Login, string Password);

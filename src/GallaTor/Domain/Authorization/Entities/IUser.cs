@@ -1,0 +1,6 @@
+namespace GallaTor.Domain.Authorization.Entities;
+
+public interface IUser
+{
+    string Login { get; }
+}

@@ -1,0 +1,3 @@
+namespace GallaTor.Domain.Authorization.StrongIds;
+
+public record ApplicationId(int Value);

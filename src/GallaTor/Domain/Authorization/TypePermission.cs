@@ -1,0 +1,8 @@
+namespace GallaTor.Domain.Authorization;
+
+public enum TypePermission
+{
+    Read,
+    Write,
+    Delete
+}

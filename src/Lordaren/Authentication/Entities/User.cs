@@ -1,0 +1,8 @@
+using GallaTor.Domain.Authorization.Entities;
+
+namespace Lordaren.Authentication.Entities;
+
+public class User : IUser
+{
+	public string Login { get; set; } = string.Empty;
+}

@@ -1,0 +1,11 @@
+namespace Lordaren.Hosting;
+
+/// <summary>
+/// sites where the program runs
+/// </summary>
+public enum SiteExecProg
+{
+	HOME,
+	CA67,
+	CA68
+}

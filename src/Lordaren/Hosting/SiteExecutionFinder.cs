@@ -1,0 +1,19 @@
+using System;
+
+namespace Lordaren.Hosting;
+
+public class SiteExecutionFinder
+{
+	/// <summary>
+	/// the site named as the windows domain of the user, HOME otherwise
+	/// </summary>
+	public SiteExecProg GiveSite()
+	{
+		foreach (SiteExecProg site in Enum.GetValues<SiteExecProg>())
+		{
+			if (string.Equals(site.ToString(), Environment.UserDomainName, StringComparison.OrdinalIgnoreCase))
+				return site;
+		}
+		return SiteExecProg.HOME;
+	}
+}
