@@ -5,6 +5,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Net.Http;
+using System.Net.Http.Json;
 using System.Text.Json;
 using System.Windows.Input;
 
@@ -59,13 +60,14 @@ namespace Lordaren.UI.Wpf.Security.ViewModels
         public ManageUsersViewModel()
         {            
             _client = new HttpClient();
-            _client.BaseAddress = new Uri("http://203.0.113.76:80");
+            _client.BaseAddress = new Uri(Environment.GetEnvironmentVariable("LORDAREN_API_URL") ?? "http://203.0.113.76:80");
 
             LoadUsers();
 
             AddUserCommand = new RelayCommand(AddUser);
             ToggleUserCommand = new IdCommand<UserViewModel>(ToggleUser);
             ViewUserCommand = new IdCommand<UserViewModel>(GetUser);            
+            DeleteUserCommand = new IdCommand<UserViewModel>(DeleteUser);
         }
 
         public ICommand AddUserCommand { get; }
@@ -92,27 +94,31 @@ namespace Lordaren.UI.Wpf.Security.ViewModels
             var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Get, RequestUri = new Uri(_client.BaseAddress, "/auth/users/view")};                        
             var responseMessage = await _client.SendAsync(requestMessage);
             responseMessage.EnsureSuccessStatusCode();
+            _users = await responseMessage.Content.ReadFromJsonAsync<ObservableCollection<UserViewModel>>();
 
             OnPropertyChanged(nameof(Users));
         }
 
         private void AddUser()
         {
+            Users.Add(new UserViewModel());
             OnPropertyChanged(nameof(Users));
         }
 
         private void ToggleUser(UserViewModel userVM)
         {
+            userVM.Actif = !userVM.Actif;
         }
 
-        private void GetUser(UserViewModel userVM)
+        private async void GetUser(UserViewModel userVM)
         {
-            
+            var user = await _client.GetFromJsonAsync<UserViewModel>(userVM.ResourceLocation);
+            Users[Users.IndexOf(userVM)] = user!;
         }
 
         private async void DeleteUser(UserViewModel userVM)
         {
-            var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Delete };
+            var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Delete, RequestUri = new Uri(_client.BaseAddress, userVM.ResourceLocation) };
             var responseMessage = await _client.SendAsync(requestMessage);
             responseMessage.EnsureSuccessStatusCode();
 
