@@ -9,9 +9,10 @@ public class SiteExecutionFinder
 	/// </summary>
 	public SiteExecProg GiveSite()
 	{
+		string domain = Environment.UserDomainName;
 		foreach (SiteExecProg site in Enum.GetValues<SiteExecProg>())
 		{
-			if (string.Equals(site.ToString(), Environment.UserDomainName, StringComparison.OrdinalIgnoreCase))
+			if (string.Equals(site.ToString(), domain, StringComparison.OrdinalIgnoreCase))
 				return site;
 		}
 		return SiteExecProg.HOME;
