@@ -31,7 +31,6 @@ namespace GallaTor.UI.Wpf.Controls
 
         public LabeledTextBox()
         {
-            DataContext = this;
         }
         
         static LabeledTextBox()

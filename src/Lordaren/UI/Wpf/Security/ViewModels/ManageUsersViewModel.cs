@@ -1,5 +1,6 @@
 using GallaTor.DesignPatterns.Mvvm.ViewModel;
 using GallaTor.Domain.Authentication.DTOs;
+using Lordaren.UI.Wpf.Core;
 using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Collections.ObjectModel;
@@ -7,6 +8,8 @@ using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
+using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
 
 namespace Lordaren.UI.Wpf.Security.ViewModels
@@ -52,7 +55,7 @@ namespace Lordaren.UI.Wpf.Security.ViewModels
 
     public class ManageUsersViewModel : BaseViewModel
     {
-        private ObservableCollection<UserViewModel>? _users;
+        private ObservableCollection<UserViewModel>? _users = new();
 
         private readonly HttpClient _client;
         private string? _token;
@@ -77,26 +80,33 @@ namespace Lordaren.UI.Wpf.Security.ViewModels
 
         public async void LoadUsers()
         {
-            //login demo
-            var loginRequest = new LoginRequest("GESTIPG_V6", "EXAMPLEDOM\\USER01", string.Empty);
+            try
+            {
+                //login
+                var loginRequest = new LoginRequest("GESTIPG_V6", LordarenWpfApplication.Current.CurrentWindowsUserLogin, string.Empty);
 
-            var requestMessageLogin = new HttpRequestMessage() { Method = HttpMethod.Get, RequestUri = new Uri(_client.BaseAddress, "/auth/login"), 
-                Content = new StringContent(JsonSerializer.Serialize(loginRequest), System.Text.Encoding.UTF8, "application/json") };
-            var responseMessageLogin = await _client.SendAsync(requestMessageLogin);
-            responseMessageLogin.EnsureSuccessStatusCode();
+                var requestMessageLogin = new HttpRequestMessage() { Method = HttpMethod.Get, RequestUri = new Uri(_client.BaseAddress, "/auth/login"), 
+                    Content = new StringContent(JsonSerializer.Serialize(loginRequest), System.Text.Encoding.UTF8, "application/json") };
+                var responseMessageLogin = await _client.SendAsync(requestMessageLogin);
+                responseMessageLogin.EnsureSuccessStatusCode();
 
-            _token = responseMessageLogin.Content.ReadAsStringAsync().Result;
+                _token = responseMessageLogin.Content.ReadAsStringAsync().Result;
 
-            _client.DefaultRequestHeaders.Clear();
-            _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + _token);
+                _client.DefaultRequestHeaders.Clear();
+                _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + _token);
 
-            //view users
-            var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Get, RequestUri = new Uri(_client.BaseAddress, "/auth/users/view")};                        
-            var responseMessage = await _client.SendAsync(requestMessage);
-            responseMessage.EnsureSuccessStatusCode();
-            _users = await responseMessage.Content.ReadFromJsonAsync<ObservableCollection<UserViewModel>>();
+                //view users
+                var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Get, RequestUri = new Uri(_client.BaseAddress, "/auth/users/view")};                        
+                var responseMessage = await _client.SendAsync(requestMessage);
+                responseMessage.EnsureSuccessStatusCode();
+                _users = await responseMessage.Content.ReadFromJsonAsync<ObservableCollection<UserViewModel>>();
 
-            OnPropertyChanged(nameof(Users));
+                OnPropertyChanged(nameof(Users));
+            }
+            catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void AddUser()
@@ -112,18 +122,32 @@ namespace Lordaren.UI.Wpf.Security.ViewModels
 
         private async void GetUser(UserViewModel userVM)
         {
-            var user = await _client.GetFromJsonAsync<UserViewModel>(userVM.ResourceLocation);
-            Users[Users.IndexOf(userVM)] = user!;
+            try
+            {
+                var user = await _client.GetFromJsonAsync<UserViewModel>(userVM.ResourceLocation);
+                Users[Users.IndexOf(userVM)] = user!;
+            }
+            catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private async void DeleteUser(UserViewModel userVM)
         {
-            var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Delete, RequestUri = new Uri(_client.BaseAddress, userVM.ResourceLocation) };
-            var responseMessage = await _client.SendAsync(requestMessage);
-            responseMessage.EnsureSuccessStatusCode();
+            try
+            {
+                var requestMessage = new HttpRequestMessage() { Method = HttpMethod.Delete, RequestUri = new Uri(_client.BaseAddress, userVM.ResourceLocation) };
+                var responseMessage = await _client.SendAsync(requestMessage);
+                responseMessage.EnsureSuccessStatusCode();
 
-            var userToRemove = Users.Where(x => x.ResourceId == userVM.ResourceId).First();
-            Users.Remove(userToRemove);
+                var userToRemove = Users.Where(x => x.ResourceId == userVM.ResourceId).First();
+                Users.Remove(userToRemove);
+            }
+            catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         public ObservableCollection<UserViewModel> Users
