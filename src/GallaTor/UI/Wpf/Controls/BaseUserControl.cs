@@ -9,7 +9,7 @@ namespace GallaTor.UI.Wpf.Controls
     {
         public object Content
         {
-            get { return (object)GetValue(ContentProperty); }
+            get { return GetValue(ContentProperty); }
             set { SetValue(ContentProperty, value); }
         }
 
