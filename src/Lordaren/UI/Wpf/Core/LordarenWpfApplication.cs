@@ -27,7 +27,6 @@ public class LordarenWpfApplication : GallaTor.UI.Wpf.Core.WpfApplication<User>
 	{
 		base.OnStartup(e);
 
-		SiteExecutionFinder sFinder = new SiteExecutionFinder();
-		this.SiteExecution = sFinder.GiveSite();
+		this.SiteExecution = new SiteExecutionFinder().GiveSite();
 	}
 }
